@@ -16,10 +16,8 @@ public class Bottle : MonoBehaviour
     public Text livesText;
     public GameObject deathScreen;
 
-    private GameObject[] gameObjects;
     private AudioSource source;
 
-    private float h;
     [HideInInspector]
     public float life;
     private float currentPos;
@@ -40,7 +38,7 @@ public class Bottle : MonoBehaviour
 
     void Update()
     {
-        h = Input.GetAxis("Horizontal");
+        float h = Input.GetAxis("Horizontal");
 
         //movement
         currentPos += h * speed * Time.deltaTime;
@@ -79,7 +77,7 @@ public class Bottle : MonoBehaviour
         Destroy(GameObject.Find("Spawner"));
 
         //delete all leaking water objects
-        gameObjects = GameObject.FindGameObjectsWithTag("Water");
+        GameObject[] gameObjects = GameObject.FindGameObjectsWithTag("Water");
         for (int i = 0; i < gameObjects.Length; i++)
         {
             Destroy(gameObjects[i]);
